@@ -1,0 +1,38 @@
+using System;
+using System.Windows.Forms;
+
+namespace PhoenixCommander.GUI
+{
+    public partial class fr_InscriptionForm : Form
+    {
+        PhoenixUserManager.Class.UserManager vUserManager = new PhoenixUserManager.Class.UserManager("PhoenixUserManag", "", "usermanager.example", "Phoenix", "Phoenix");
+
+        public fr_InscriptionForm()
+        {
+            InitializeComponent();
+        }
+
+        private void Click_Reactivate(object sender, EventArgs e)
+        {
+
+        }
+
+        private void Click_Inscription(object sender, EventArgs e)
+        {
+            try
+            {
+                if (vUserManager.RegistryContainsUser())
+                {
+                    PhoenixUserManager.Class.UserManager vRegistryUser = vUserManager.GetRegistryUser();
+                    MessageBox.Show("La base de registre contient déjà des informations sur un utilisateur.\r\n" + vRegistryUser.FullNameAndBirth, "Attention", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                }
+                PhoenixUserManager.GUI.fr_Inscription vInscription = new PhoenixUserManager.GUI.fr_Inscription();
+                vInscription.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Une erreur est intervenue... Impossible de s'inscrire (" + ex.Message + ")", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+    }
+}
