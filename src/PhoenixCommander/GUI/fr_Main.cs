@@ -249,9 +249,7 @@ namespace PhoenixCommander.GUI
                     return;
                 else
                 {
-                    fr_SearchUser val = new fr_SearchUser();
-                    val.Software = "Phoenix";
-                    val.ShowDialog();
+                    new fr_InscriptionForm().ShowDialog();
                 }
             }
             catch (MySqlException ex)
@@ -820,7 +818,6 @@ namespace PhoenixCommander.GUI
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoSize = true;
             this.ClientSize = new System.Drawing.Size(972, 716);
             this.Controls.Add(this.tlp_MenuLR);
             this.Controls.Add(this.tlp_MenuUD);
