@@ -100,14 +100,9 @@ class Dialogs : IDisposable
         last = top;
         FieldInfo message = top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
         Texts.Add(top.Text + ": " + (message == null ? "" : message.GetValue(top)));
-        if (answers.Count > 0)
-        {
-            answers.Dequeue()(top);
-        }
-        else
-        {
-            top.Close();
-        }
+        // Answered out of the tick: Mono holds a timer's ticks while one runs, and an answer may open the next dialog.
+        Action<Form> answer = answers.Count > 0 ? answers.Dequeue() : form => form.Close();
+        top.BeginInvoke((MethodInvoker)(() => answer(top)));
     }
 
     public void Dispose()

@@ -3,8 +3,10 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using MySql.Data.MySqlClient;
 using PhoenixDLL.Class;
 using PhoenixStatistics.Class;
+using PhoenixUserManager.Class;
 using Xunit;
 
 public class MainWindowTests : IDisposable
@@ -101,5 +103,85 @@ public class MainWindowTests : IDisposable
         NotifyIcon balloon = (NotifyIcon)Helpers.Field(main, "ni_NotifyIcon");
         Assert.Contains("\"" + File.ReadAllText("Version.txt").Trim() + "\"", balloon.BalloonTipText);
         Assert.True(main.btn_Report.Enabled);
+    }
+
+    private const string UserKey = @"HKEY_CURRENT_USER\Software\PhoenixUserManag";
+
+    private static UserManager User()
+    {
+        return new UserManager("PhoenixUserManag", "", "usermanager.example", "Phoenix", "Phoenix");
+    }
+
+    private static Action<Form> Identify(string lastName)
+    {
+        return form =>
+        {
+            ((TextBox)Helpers.Field(form, "tb_LastName")).Text = lastName;
+            ((TextBox)Helpers.Field(form, "tb_FirstName")).Text = "Jean";
+            ((DateTimePicker)Helpers.Field(form, "dtp_Birth")).Value = new DateTime(1970, 5, 17);
+            Helpers.Click(form, "btn_Inscription");
+        };
+    }
+
+    [Fact]
+    public void Inscription_WarnsOfTheRegistryUserThenRegisters()
+    {
+        string lastName = "Dupont-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        Registry.SetValue(UserKey, "ID", "0");
+        Dialogs dialogs = new Dialogs(warning => warning.Close(), Identify(lastName), registered => registered.Close());
+        using (dialogs)
+        using (PhoenixCommander.GUI.fr_InscriptionForm inscription = new PhoenixCommander.GUI.fr_InscriptionForm())
+        {
+            inscription.Show();
+            Helpers.Click(inscription, "btn_Inscription");
+        }
+
+        Assert.Contains("La base de registre contient déjà", dialogs.Texts[0]);
+        UserManager user = User();
+        user.Fill(user.GetIDInRegistry());
+        Assert.Equal("Jean " + lastName + " (né(e) le 17/05/1970)", user.FullNameAndBirth);
+        Assert.Throws<ArgumentException>(() => user.Fill(-1));
+    }
+
+    [Fact]
+    public void Report_OfAnUnknownUser_LeadsToTheReactivation()
+    {
+        string lastName = "Durand-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        User().Register(lastName, "Jean", new DateTime(1970, 5, 17));
+        string id = (string)Registry.GetValue(UserKey, "ID", null);
+        Registry.SetValue(UserKey, "ID", "-1");
+
+        Dialogs dialogs = new Dialogs(question => question.DialogResult = DialogResult.Yes, inscription => Helpers.Click(inscription, "btn_Reactivate"), Identify(lastName), found => found.Close(), inscription => inscription.Close());
+        using (dialogs)
+        {
+            Helpers.Click(main, "btn_Report");
+        }
+
+        Assert.Contains("Nous ne vous trouvons pas", dialogs.Texts[0]);
+        Assert.Contains("réactivée", dialogs.Texts[3]);
+        Assert.Equal(id, Registry.GetValue(UserKey, "ID", null));
+    }
+
+    [Fact]
+    public void Report_IsStoredWithItsUserButNotWhenEmpty()
+    {
+        User().Register("Petit", "Jean", new DateTime(1970, 5, 17));
+        string text = "Rapport " + Guid.NewGuid();
+        Dialogs dialogs = new Dialogs(report => Helpers.Click(report, "btn_Send"), empty => empty.Close(),
+            report => { ((TextBox)Helpers.Field(report, "tb_Report")).Text = text; Helpers.Click(report, "btn_Send"); }, sent => sent.Close());
+        using (dialogs)
+        {
+            Helpers.Click(main, "btn_Report");
+        }
+
+        Assert.Contains("Le rapport est vide!", dialogs.Texts[1]);
+        using (MySqlConnection connection = new MySqlConnection("Server=usermanager.example;Database=Phoenix;User ID=Phoenix"))
+        {
+            connection.Open();
+            MySqlCommand count = new MySqlCommand("SELECT COUNT(*) FROM Reports WHERE Text = @Text AND UserID = @UserID;", connection);
+            count.Parameters.AddWithValue("@Text", text);
+            count.Parameters.AddWithValue("@UserID", User().GetIDInRegistry());
+            Assert.Equal(1L, count.ExecuteScalar());
+        }
     }
 }
