@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -58,7 +59,9 @@ public class MainWindowTests : IDisposable
         Assert.Equal(1, Rows(cards, "dgv_Meetings"));
         Assert.NotNull(((PictureBox)Helpers.Field(Child("Gestionnaire des photos"), "pb_Pic")).Image);
         Assert.Equal(1, Rows(Child("Gestionnaire des prescriptions"), "dgv_Prescriptions"));
-        Assert.Equal(2, Rows(Child("Gestionnaire des honoraires"), "dgv_Honoraires"));
+        DataGridView fees = (DataGridView)Helpers.Field(Child("Gestionnaire des honoraires"), "dgv_Honoraires");
+        Assert.Equal(2, fees.Rows.Count);
+        Assert.Equal(typeof(double), ((DataTable)fees.DataSource).Columns["Montant"].DataType);
         ListView stats = (ListView)Helpers.Field(Child("Gestionnaire des statistiques"), "lv_Stats");
         Assert.Equal("3", stats.Items[0].SubItems[1].Text);
     }

@@ -99,6 +99,11 @@ namespace System.Data.OleDb
             return vReader.GetName(ordinal);
         }
 
+        public Type GetFieldType(int ordinal)
+        {
+            return vReader.GetFieldType(ordinal);
+        }
+
         public int GetValues(object[] values)
         {
             return vReader.GetValues(values);

@@ -5,7 +5,7 @@ namespace PhoenixCommander.GUI
 {
     public partial class fr_InscriptionForm : Form
     {
-        PhoenixUserManager.Class.UserManager vUserManager = new PhoenixUserManager.Class.UserManager("PhoenixUserManag", "", "usermanager.example", "Phoenix", "Phoenix");
+        PhoenixUserManager.Class.UserManager vUserManager = new PhoenixUserManager.Class.UserManager("PhoenixUserManag", System.Configuration.ConfigurationManager.AppSettings["UserManagerPassword"], System.Configuration.ConfigurationManager.AppSettings["UserManagerHostName"], System.Configuration.ConfigurationManager.AppSettings["UserManagerDataBase"], System.Configuration.ConfigurationManager.AppSettings["UserManagerUser"]);
 
         public fr_InscriptionForm()
         {

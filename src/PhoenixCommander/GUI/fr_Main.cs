@@ -229,10 +229,10 @@ namespace PhoenixCommander.GUI
         private void MenuClick_Report(object sender, System.EventArgs e)
         {
             string maDLL = "PhoenixUserManag";
-            string sPassword = "";
-            string sHostName = "reports.phoenix-suite.example";
-            string dbName = "Phoenix";
-            string user = "Phoenix";
+            string sPassword = System.Configuration.ConfigurationManager.AppSettings["UserManagerPassword"];
+            string sHostName = System.Configuration.ConfigurationManager.AppSettings["ReportsHostName"];
+            string dbName = System.Configuration.ConfigurationManager.AppSettings["UserManagerDataBase"];
+            string user = System.Configuration.ConfigurationManager.AppSettings["UserManagerUser"];
             try
             {
                 fr_AddReport frm = new fr_AddReport();

@@ -37,7 +37,7 @@ namespace PhoenixUserManager.GUI
         {
             try
             {
-                UserManager vUserManager = new UserManager("PhoenixUserManag", "", "usermanager.example", "Phoenix", "Phoenix");
+                UserManager vUserManager = new UserManager("PhoenixUserManag", System.Configuration.ConfigurationManager.AppSettings["UserManagerPassword"], System.Configuration.ConfigurationManager.AppSettings["UserManagerHostName"], System.Configuration.ConfigurationManager.AppSettings["UserManagerDataBase"], System.Configuration.ConfigurationManager.AppSettings["UserManagerUser"]);
                 vUserManager.Register(tb_LastName.Text, tb_FirstName.Text, dtp_Birth.Value);
                 vInscriptionCancelled = false;
                 MessageBox.Show("Vous êtes inscrit: " + vUserManager.FullNameAndBirth, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -33,7 +33,7 @@ namespace PhoenixUserManager.GUI
         {
             try
             {
-                UserManager vUserManager = new UserManager("PhoenixUserManag", "", "usermanager.example", vSoftware, vSoftware);
+                UserManager vUserManager = new UserManager("PhoenixUserManag", System.Configuration.ConfigurationManager.AppSettings["UserManagerPassword"], System.Configuration.ConfigurationManager.AppSettings["UserManagerHostName"], vSoftware, vSoftware);
                 if (vUserManager.Search(tb_LastName.Text, tb_FirstName.Text, dtp_Birth.Value))
                 {
                     MessageBox.Show("Votre inscription a été réactivée: " + vUserManager.FullNameAndBirth, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -36,7 +36,7 @@ namespace Utils.DataBase
                 {
                     for (int i = 0; i < vReader.FieldCount; i++)
                     {
-                        vTable.Columns.Add(vReader.GetName(i));
+                        vTable.Columns.Add(vReader.GetName(i), vReader.GetFieldType(i));
                     }
                     while (vReader.Read())
                     {
