@@ -14,9 +14,9 @@ namespace PhoenixCommander.GUI
 
         private void Click_Reactivate(object sender, EventArgs e)
         {
-            PhoenixUserManager.GUI.fr_SearchUser val = new PhoenixUserManager.GUI.fr_SearchUser();
-            val.Software = "Phoenix";
-            val.ShowDialog();
+            PhoenixUserManager.GUI.fr_SearchUser vSearchUser = new PhoenixUserManager.GUI.fr_SearchUser();
+            vSearchUser.Software = "Phoenix";
+            vSearchUser.ShowDialog();
         }
 
         private void Click_Inscription(object sender, EventArgs e)
