@@ -76,13 +76,13 @@ namespace PhoenixCommander.GUI
                 WebClient client = new WebClient();
                 Stream str = client.OpenRead("http://download.phoenix-suite.example/Version.txt");
                 StreamReader reader = new StreamReader(str);
-                string string_version = reader.ReadLine();
-                if (string_version != "BETA 0.9.13 Vampire 4")
+                string version = reader.ReadLine();
+                if (version != "BETA 0.9.13 Vampire 4")
                 {
                     ni_NotifyIcon.Visible = true;
                     ni_NotifyIcon.BalloonTipIcon = ToolTipIcon.Warning;
                     ni_NotifyIcon.BalloonTipTitle = "Attention";
-                    ni_NotifyIcon.BalloonTipText = "Une nouvelle version est sortie: \"" + string_version + "\". Cliquez sur le balon pour aller sur le site du logiciel";
+                    ni_NotifyIcon.BalloonTipText = "Une nouvelle version est sortie: \"" + version + "\". Cliquez sur le balon pour aller sur le site du logiciel";
                     ni_NotifyIcon.ShowBalloonTip(5000);
                 }
             }
@@ -200,10 +200,10 @@ namespace PhoenixCommander.GUI
         {
             try
             {
-                DateTime Today = DateTime.Today;
-                this.sfd_SaveDB.FileName = "" + Today.Year + '-' + Today.Month + '-' + Today.Day + "-GestionPatient.mdb";
-                DialogResult bad_Result = this.sfd_SaveDB.ShowDialog();
-                if (bad_Result != DialogResult.OK)
+                DateTime today = DateTime.Today;
+                this.sfd_SaveDB.FileName = "" + today.Year + '-' + today.Month + '-' + today.Day + "-GestionPatient.mdb";
+                DialogResult result = this.sfd_SaveDB.ShowDialog();
+                if (result != DialogResult.OK)
                     return;
                 string newFile = this.sfd_SaveDB.FileName;
                 if (!newFile.EndsWith(".mdb"))
@@ -222,8 +222,7 @@ namespace PhoenixCommander.GUI
         
         private void MenuClick_Options(object sender, System.EventArgs e)
         {
-            fr_Options val = new fr_Options();
-            val.ShowDialog();
+            new fr_Options().ShowDialog();
         }
         
         private void MenuClick_Report(object sender, System.EventArgs e)
@@ -236,9 +235,9 @@ namespace PhoenixCommander.GUI
             try
             {
                 fr_AddReport frm = new fr_AddReport();
-                UserManager userManag = new UserManager(maDLL, sPassword, sHostName, dbName, user);
-                userManag.Fill(userManag.GetIDInRegistry());
-                frm.UserManager = userManag;
+                UserManager userManager = new UserManager(maDLL, sPassword, sHostName, dbName, user);
+                userManager.Fill(userManager.GetIDInRegistry());
+                frm.UserManager = userManager;
                 frm.ShowDialog();
             }
             catch (System.ArgumentException)
